@@ -1,0 +1,23 @@
+/*
+ * Enables visual styles, then runs the tracker form on a single-threaded apartment thread until
+ * the form closes.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace WindowsFormsApp1
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MelsaBex());
+        }
+    }
+}
