@@ -52,7 +52,7 @@ namespace WindowsFormsApp1
         /// Base address of the version file; CheckForAppUpdate appends a question mark and a tick
         /// count to it on each load.
         /// </summary>
-        static string XMLLocation = @"https://updates.example/instance-tracker/version.xml";
+        static string XMLLocation = Settings.Default.XMLLocation;
 
         /// <summary>
         /// Single memory reader for the form. The attach button calls OpenProcess on it, and

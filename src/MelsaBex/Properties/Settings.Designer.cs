@@ -12,5 +12,14 @@ namespace MelsaBex.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://updates.example/instance-tracker/version.xml")]
+        public string XMLLocation {
+            get {
+                return ((string)(this["XMLLocation"]));
+            }
+        }
     }
 }
