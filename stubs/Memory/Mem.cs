@@ -70,11 +70,14 @@ namespace Memory
                 string[] offsets = code.Split(',');
                 string[] start = offsets[0].Split('+');
                 long address = ModuleBase(start[0]) + Hex(start[1]);
-                for (int i = 1; i < offsets.Length; i++)
+                using (FileStream mem = new FileStream("/proc/" + ProcessID + "/mem", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
                 {
-                    address = BitConverter.ToInt64(ReadAt(address, 8), 0) + Hex(offsets[i]);
+                    for (int i = 1; i < offsets.Length; i++)
+                    {
+                        address = BitConverter.ToInt64(ReadAt(mem, address, 8), 0) + Hex(offsets[i]);
+                    }
+                    return ReadAt(mem, address, count);
                 }
-                return ReadAt(address, count);
             }
             catch (Exception)
             {
@@ -104,18 +107,15 @@ namespace Memory
             return lowest;
         }
 
-        byte[] ReadAt(long address, int count)
+        static byte[] ReadAt(FileStream mem, long address, int count)
         {
-            using (FileStream mem = new FileStream("/proc/" + ProcessID + "/mem", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+            byte[] bytes = new byte[count];
+            mem.Seek(address, SeekOrigin.Begin);
+            if (mem.Read(bytes, 0, count) != count)
             {
-                byte[] bytes = new byte[count];
-                mem.Seek(address, SeekOrigin.Begin);
-                if (mem.Read(bytes, 0, count) != count)
-                {
-                    throw new IOException("short read");
-                }
-                return bytes;
+                throw new IOException("short read");
             }
+            return bytes;
         }
 
         static long Hex(string text)

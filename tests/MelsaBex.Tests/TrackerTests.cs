@@ -14,7 +14,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using WindowsFormsApp1;
 using Xunit;
 
 namespace MelsaBex.Tests
