@@ -31,6 +31,10 @@ namespace WindowsFormsApp1
         /// </summary>
         public bool HasAttached = false;
         /// <summary>
+        /// Process ID last passed to MemLib.OpenProcess, the one that UpdateData shows.
+        /// </summary>
+        int AttachedProcessID;
+        /// <summary>
         /// Flags set by CheckForAppUpdate for the two outcomes it shows in UpdateNotice.
         /// </summary>
         public bool IsUpdateAvalible = false;
@@ -92,7 +96,8 @@ namespace WindowsFormsApp1
             // Descendants searches at any depth, so the elements need not be direct children of
             // the root; all four must exist somewhere.
             bool NameCheck = xmlfile.Descendants("Name").Any();
-            bool VersionCheck = xmlfile.Descendants("Version").Any();
+            // Version must also be a whole number, read as Convert.ToInt32 reads it below.
+            bool VersionCheck = int.TryParse(string.Concat(xmlfile.Descendants("Version").Nodes()), out _);
             bool LinkCheck = xmlfile.Descendants("Link").Any();
             bool NotesCheck = xmlfile.Descendants("Notes").Any();
 
@@ -107,8 +112,6 @@ namespace WindowsFormsApp1
                 // string.Concat of the nodes joins the contents of every matching element, so two
                 // Name elements would run together, and any child markup is kept as text.
                 AppName = string.Concat(name.Nodes());
-                // Convert.ToInt32 allows surrounding whitespace but throws FormatException for
-                // text such as "1.2", and nothing here catches it.
                 AvalibleVersion = Convert.ToInt32(string.Concat(version.Nodes()));
                 AppLocation = string.Concat(link.Nodes());
                 Notes = string.Concat(notes.Nodes());
@@ -130,8 +133,8 @@ namespace WindowsFormsApp1
             }
             else
             {
-                // Reached only when one of the four elements is missing, which includes a failed
-                // download; the main panel stays usable.
+                // Reached when one of the four elements is missing, which includes a failed
+                // download, or when Version is not a whole number; the main panel stays usable.
                 UpdateCheckFailed = true;
                 UpdateNotice.Visible = true;
                 UpdateNotice.Text = "UPDATE CHECK FAILED";
@@ -160,11 +163,12 @@ namespace WindowsFormsApp1
         private void AttachButton_Click(object sender, EventArgs e)
         {
             // Nothing happens when no ID is chosen. The list items are integers, but typed text is
-            // parsed too, and int.Parse throws on anything non-numeric.
-            if (ProcessListCombo.Text != null && ProcessListCombo.Text != "")
+            // parsed too, and text that is not a number is passed over like an empty box.
+            int pid;
+            if (int.TryParse(ProcessListCombo.Text, out pid))
             {
-            int pid = int.Parse(ProcessListCombo.Text);
             HasAttached = MemLib.OpenProcess(pid);
+            AttachedProcessID = pid;
             }
         }
 
@@ -194,12 +198,11 @@ namespace WindowsFormsApp1
         /// </summary>
         private void UpdateData()
         {
-            // The shown process ID is taken from the combo box on each call. Choosing another
-            // entry without attaching changes the shown ID, while the reads still go to the
-            // process MemLib last opened.
+            // The shown process ID is the one last attached, which the reads go to, whatever the
+            // combo box holds now.
             if (ProcessListCombo.Text != null && ProcessListCombo.Text != "" && HasAttached == true)
             {
-                int pid = int.Parse(ProcessListCombo.Text);
+                int pid = AttachedProcessID;
                 // Each address string starts from the ffxiv_dx11.exe module, and where commas
                 // follow it continues through further offsets. The name is read with a length of
                 // 32, and the two numbers as 2-byte values.
@@ -308,8 +311,7 @@ namespace WindowsFormsApp1
 
         /// <summary>
         /// Shows the local version, runs the update check, then lists running game clients the same
-        /// way UpdateListButton_Click does. A FormatException thrown by the check stops the list
-        /// from being filled.
+        /// way UpdateListButton_Click does.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {

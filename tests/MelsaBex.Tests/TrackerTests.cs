@@ -119,6 +119,12 @@ namespace MelsaBex.Tests
             Assert.Equal("Lich", Find<Label>("CurrentServer").Text);
             Assert.Equal("Chaos", Find<Label>("CurrentDatacenter").Text);
 
+            // Text that is no process ID, typed after attaching, leaves the readout on the client.
+            Find<ComboBox>("ProcessListCombo").Text = "abc";
+            Pump(() => false, 600);
+
+            Assert.Equal(pid.ToString(), Find<Label>("CurrentProcess").Text);
+
             // Once the client is gone its reads fail quietly, and the timer goes on showing that.
             End(Clients[0]);
             Pump(() => Find<Label>("CurrentCharacter").Text == "");
