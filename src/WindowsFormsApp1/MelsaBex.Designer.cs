@@ -1,4 +1,3 @@
-using global::System;
 namespace WindowsFormsApp1
 {
     partial class MelsaBex

@@ -10,14 +10,10 @@
 using System;
 using System.Linq;
 using System.Diagnostics;
-using System.Windows;
 using System.Windows.Forms;
-using System.Security.Permissions;
 using System.Net;
 using MelsaBex.Properties;
 using System.Xml.Linq;
-using System.Runtime;
-using System.Runtime.CompilerServices;
 using Memory;
 
 namespace WindowsFormsApp1
