@@ -198,7 +198,6 @@ namespace WindowsFormsApp1
             // combo box holds now.
             if (ProcessListCombo.Text != null && ProcessListCombo.Text != "" && HasAttached == true)
             {
-                int pid = AttachedProcessID;
                 // Each address string starts from the ffxiv_dx11.exe module, and where commas
                 // follow it continues through further offsets. The name is read with a length of
                 // 32, and the two numbers as 2-byte values.
@@ -206,9 +205,8 @@ namespace WindowsFormsApp1
                 int CurrentInstanceID = MemLib.read2Byte("ffxiv_dx11.exe+0x18DFF10,0x1710,0x8,0x700,0x98,0x114", "");
                 int WorldID = MemLib.read2Byte("ffxiv_dx11.exe+018B47F8,0x18,0x288", "");
 
-                CurrentProcess.Text = pid.ToString();
+                CurrentProcess.Text = AttachedProcessID.ToString();
                 CurrentCharacter.Text = CharacterName;
-                CurrentProcess.Text = pid.ToString();
                 InstanceID.Text = CurrentInstanceID.ToString();
 
                 // Both stay "None" for IDs with no test below, such as 86 to 89 or anything under
